@@ -1154,6 +1154,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         /// <param name="application">Revit UIControlled application</param>
         public static void RemoveLibraryPath(Autodesk.Revit.UI.UIControlledApplication application, string displayName, string libraryPath)
         {
+            RemoveFromLibraryPath(application, displayName);
         }
 
 

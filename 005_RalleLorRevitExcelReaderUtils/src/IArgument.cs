@@ -1,0 +1,10 @@
+namespace RalleLor.Revit.ExcelReader.Utils
+{
+    /// <summary>
+    /// A value read through this interface.
+    /// </summary>
+    interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}
