@@ -34,7 +34,7 @@ public class CncCommandInfo : INotifyPropertyChanged
     public CncCommand Command
     {
         get => command;
-        set => command = value;
+        set { command = value; OnPropertyChanged(nameof(Command)); }
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ public class CncCommandInfo : INotifyPropertyChanged
     public string CommandCode
     {
         get => commandCode;
-        set => commandCode = value;
+        set { commandCode = value; OnPropertyChanged(nameof(CommandCode)); }
     }
 
     private double dimensionFromStartEnd;
@@ -54,7 +54,7 @@ public class CncCommandInfo : INotifyPropertyChanged
     public double DimensionFromStartEnd
     {
         get => dimensionFromStartEnd;
-        set => dimensionFromStartEnd = value;
+        set { dimensionFromStartEnd = value; OnPropertyChanged(nameof(DimensionFromStartEnd)); }
     }
 
     private double commandTolerance;
@@ -62,7 +62,7 @@ public class CncCommandInfo : INotifyPropertyChanged
     public double CommandTolerance
     {
         get => commandTolerance;
-        set => commandTolerance = value;
+        set { commandTolerance = value; OnPropertyChanged(nameof(CommandTolerance)); }
     }
 
 
@@ -71,8 +71,11 @@ public class CncCommandInfo : INotifyPropertyChanged
     public double CommandLength
     {
         get => commandLength;
-        set => commandLength = value;
+        set { commandLength = value; OnPropertyChanged(nameof(CommandLength)); }
     }
 
     public event PropertyChangedEventHandler? PropertyChanged;
+
+    private void OnPropertyChanged(string propertyName) =>
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 }

@@ -341,7 +341,7 @@ namespace RalleLor.Utilities.AppDomainUtils
 			{
 				// Any failure while reading the URL or opening the link is ignored.
 				string sURL = GetHelpUrl();
-                if (sURL != null)
+                if (!String.IsNullOrEmpty(sURL))
                 {
                     HttpLinkLauncher.OpenLink(sURL);
                 }
