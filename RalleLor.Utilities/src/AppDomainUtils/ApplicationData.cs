@@ -161,14 +161,14 @@ namespace RalleLor.Utilities.AppDomainUtils
 
 
 			//C:\Documents and Settings\<user>\Application Data\<product>\<tool>
-			string apddf = System.IO.Path.Combine(sApplicationData, sFolder);
+			string toolFolder = System.IO.Path.Combine(sApplicationData, sFolder);
 
-			if (createIfNotExist && !RalleLor.Utilities.InputOutputUtilities.DirectoryExists(apddf))
+			if (createIfNotExist && !RalleLor.Utilities.InputOutputUtilities.DirectoryExists(toolFolder))
 			{
-				RalleLor.Utilities.InputOutputUtilities.CreateDirectory(apddf);
+				RalleLor.Utilities.InputOutputUtilities.CreateDirectory(toolFolder);
 			}
 
-			return apddf;
+			return toolFolder;
 		}
 
 		/// <summary>
@@ -191,8 +191,8 @@ namespace RalleLor.Utilities.AppDomainUtils
 			string sSubProductValue = toolWithVersionName;
 
 			//C:\Documents and Settings\<user>\Application Data\<product>\<tool with version>
-			string apddf = System.IO.Path.Combine(sApplicationData, sProductValue, sSubProductValue);
-			return apddf;
+			string toolFolder = System.IO.Path.Combine(sApplicationData, sProductValue, sSubProductValue);
+			return toolFolder;
 		}
 
 		#endregion
@@ -642,10 +642,10 @@ namespace RalleLor.Utilities.AppDomainUtils
             String sFullFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
             //Get ApplicationData
-            String sApsData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            String sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             //Create full path name
-            String sFullFolder1 = System.IO.Path.Combine(sApsData, sFullFolder);
+            String sFullFolder1 = System.IO.Path.Combine(sApplicationData, sFullFolder);
 
             //Does this folder exist
             if (System.IO.Directory.Exists(sFullFolder1) == false)
@@ -654,7 +654,7 @@ namespace RalleLor.Utilities.AppDomainUtils
                 String[] allSubfolders = sFullFolder.Split('\\');
                 // Builds Roaming\productFolder\subProductFolder level by level. Either argument
                 // may itself contain backslashes.
-                String allFolder = sApsData;
+                String allFolder = sApplicationData;
                 for (int i = 0; i < allSubfolders.Length; i++)
                 {
                     allFolder = allFolder + "\\" + allSubfolders[i];
@@ -1045,10 +1045,10 @@ namespace RalleLor.Utilities.AppDomainUtils
             String sFullFolder = System.IO.Path.Combine(productFolder, subProductFolder);
 
             //Get ApplicationData
-            String sApsData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            String sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             //Create full path name
-            String sFullFolder1 = System.IO.Path.Combine(sApsData, sFullFolder);
+            String sFullFolder1 = System.IO.Path.Combine(sApplicationData, sFullFolder);
 
             // This is pure path computation; nothing is created on disk.
             return sFullFolder1;

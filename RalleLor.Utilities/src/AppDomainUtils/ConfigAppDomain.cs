@@ -408,13 +408,13 @@ namespace RalleLor.Utilities.AppDomainUtils
             {
                 // The help address is stored per application under the AppGuid value plus
                 // "HelpUrl". Example: value "X" reads the key "XHelpUrl".
-                Parameter comparmeter = component.Parameters.Find(x => x.Key == "AppGuid");
+                Parameter appGuidParameter = component.Parameters.Find(x => x.Key == "AppGuid");
 
-                if (comparmeter != null)
+                if (appGuidParameter != null)
                 {
-                    if (!String.IsNullOrWhiteSpace(comparmeter.Value))
+                    if (!String.IsNullOrWhiteSpace(appGuidParameter.Value))
                     {
-                        string rval = GetValue(comparmeter.Value + "HelpUrl", "");
+                        string rval = GetValue(appGuidParameter.Value + "HelpUrl", "");
 
                         if (!String.IsNullOrWhiteSpace(rval))
                         {
