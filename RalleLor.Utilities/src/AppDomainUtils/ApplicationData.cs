@@ -153,11 +153,8 @@ namespace RalleLor.Utilities.AppDomainUtils
 
 			// The tool name replaces the sub product, so neither the sub product key nor its _HACK
 			// override applies here.
-			string sSubProductValue = toolName;
-			
-
 			//<product>\<tool>
-			String sFolder = System.IO.Path.Combine(sProductValue, sSubProductValue);
+			String sFolder = System.IO.Path.Combine(sProductValue, toolName);
 
 
 			//C:\Documents and Settings\<user>\Application Data\<product>\<tool>
@@ -184,15 +181,10 @@ namespace RalleLor.Utilities.AppDomainUtils
 			String sApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 			//C:\Documents and Settings\<user>\Application Data
 
-			//Product and sub product name
-			string sProductValue = t4rName;
 			// Both parts are used exactly as the caller gives them. No app domain setting is read
 			// and no folder is created.
-			string sSubProductValue = toolWithVersionName;
-
 			//C:\Documents and Settings\<user>\Application Data\<product>\<tool with version>
-			string toolFolder = System.IO.Path.Combine(sApplicationData, sProductValue, sSubProductValue);
-			return toolFolder;
+			return System.IO.Path.Combine(sApplicationData, t4rName, toolWithVersionName);
 		}
 
 		#endregion
@@ -406,18 +398,13 @@ namespace RalleLor.Utilities.AppDomainUtils
             /// </summary>
             public static String GetFileNameInFolder(String FileName, String Folder, RalleLor.Utilities.AppDomainUtils.ApplicationData.FileExistsAction fileExistsAction)
         {
-            //Get folder
-            String sFolder = Folder;
-
-            //Prepare folder        
-            String dir1 = sFolder;
             // When Folder is missing, the base folder is created first and then each folder part
             // of FileName below it.
-            if (System.IO.Directory.Exists(dir1) == false)
+            if (System.IO.Directory.Exists(Folder) == false)
             {
-                if (!String.IsNullOrEmpty(dir1))
+                if (!String.IsNullOrEmpty(Folder))
                 {
-                    System.IO.Directory.CreateDirectory(dir1);
+                    System.IO.Directory.CreateDirectory(Folder);
                 }
                 String[] allSubfolders = FileName.Split('\\');
                 String allFolder = Folder;
@@ -434,7 +421,7 @@ namespace RalleLor.Utilities.AppDomainUtils
             }
 
             //Prepare full file name, make destination folder if needed...
-            string sFullFileName = dir1 + @"\" + FileName;
+            string sFullFileName = Folder + @"\" + FileName;
             if (System.IO.File.Exists(sFullFileName) == true)
             {
                 switch (fileExistsAction)
@@ -456,7 +443,7 @@ namespace RalleLor.Utilities.AppDomainUtils
                             do
                             {
                                 string sFilename1 = System.IO.Path.GetFileNameWithoutExtension(FileName) + i.ToString() + System.IO.Path.GetExtension(FileName);
-                                sFullFileName = System.IO.Path.Combine(sFolder, sFilename1);
+                                sFullFileName = System.IO.Path.Combine(Folder, sFilename1);
                                 i++;
                             } while (System.IO.File.Exists(sFullFileName));
                         }
@@ -467,7 +454,7 @@ namespace RalleLor.Utilities.AppDomainUtils
                         do
                         {
                             string sFilename1 = System.IO.Path.GetFileNameWithoutExtension(FileName) + j.ToString() + System.IO.Path.GetExtension(FileName);
-                            sFullFileName = System.IO.Path.Combine(sFolder, sFilename1);
+                            sFullFileName = System.IO.Path.Combine(Folder, sFilename1);
                             j++;
                         } while (System.IO.File.Exists(sFullFileName));
                         break;

@@ -33,7 +33,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         public static String GetComponentLibaryPathToMetricOrImperial()
         {
             // Returns an empty string when the key was never set.
-            return GetValue("PelreLiaRevitBidExtentionsD60.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD60.LibraryPathFull", "");
         }
         #endregion
 
@@ -62,7 +62,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         /// <returns></returns>
         public static String GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD60.LibraryPath", "").ToString(); //Grazina "bendras" path iki pradines imperial/metric foldron
+            return GetValue("PelreLiaRevitBidExtentionsD60.LibraryPath", ""); //Grazina "bendras" path iki pradines imperial/metric foldron
         }
         #endregion
 
@@ -93,7 +93,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("RalleLor.Domain.LibraryPath", "").ToString();
+                return GetValue("RalleLor.Domain.LibraryPath", "");
             }
             catch
             {
@@ -112,7 +112,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -249,7 +249,7 @@ namespace RalleLor.Utilities.AppDomainUtils
 		/// <returns></returns>
 		public static String GetComponentDisplayName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsD60.ComponentDisplayName", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsD60.ComponentDisplayName", "");
 		}
 		#endregion
 
@@ -271,7 +271,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         /// <returns></returns>
         public static String GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD60.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD60.ActiveFunction", "");
         }
         #endregion
 
@@ -283,7 +283,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         public static string GetComponentName()
         {
             // "tools4revit" is returned when no component name was set.
-            return GetValue("PelreLiaRevitBidExtentionsD60.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD60.ComponentName", "tools4revit");
         }
         #endregion
 
@@ -305,7 +305,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD60.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD60.DisplayVersion", "");
         }
         #endregion
 
@@ -327,7 +327,7 @@ namespace RalleLor.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD60.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD60.ProgramDataForlder", "");
         }
         #endregion
 
